@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using Resto.Front.Api;
 using Serilog.Core;
 using Serilog.Events;
@@ -15,15 +16,13 @@ namespace Plugin.Extension.LogEventSinks
         }
 
         /// <summary>
-        /// Only Error and Information keep their own level; Verbose, Debug, Warning and Fatal all
-        /// land in the warning log.
+        /// Error and Fatal land in the error log and Information in the info log; Verbose, Debug and
+        /// Warning all land in the warning log.
         /// </summary>
         public void Emit(LogEvent logEvent)
         {
-            var message = logEvent.RenderMessage(_formatProvider);
-            // Fatal is not Error here, so a fatal event with an exception is logged as a warning
-            // and the exception is dropped.
-            if (logEvent.Level == LogEventLevel.Error)
+            var message = logEvent.RenderMessage(_formatProvider ?? CultureInfo.CurrentCulture);
+            if (logEvent.Level >= LogEventLevel.Error)
             {
                 if (logEvent.Exception != null)
                 {
